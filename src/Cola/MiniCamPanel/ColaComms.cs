@@ -32,6 +32,7 @@ namespace MiniCamColaPanel
             {
                 _serialPort = new SerialPort(selected_port, 9600, Parity.None, 8, StopBits.One);
                 _serialPort.ReadBufferSize = 5000;
+                _serialPort.DataReceived += _serialPort_DataReceived;
                 _serialPort.Open();
             }
         }
@@ -94,6 +95,7 @@ namespace MiniCamColaPanel
                     if (_currentPacket.Count >= 2 && _checkByte == 0)
                     {
                         _currentPacket.RemoveAt(_currentPacket.Count - 1);
+                        ProcessReceivedPacket(_currentPacket);
                     }
                     _currentPacket.Clear();
                     _escapeActive = false;
