@@ -28,7 +28,7 @@ namespace ColaPanel
             result._timestamp = startTime.AddMilliseconds(time);
             
             //Is this timestamp earlier than the previous timestamp? If so the clock has wrapped 
-            if (result._timestamp < previousTimestamp)
+            while (result._timestamp < previousTimestamp)
             {
                 result._timestamp = result._timestamp.AddMilliseconds(65536);
             }            
