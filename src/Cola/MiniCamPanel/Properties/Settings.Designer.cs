@@ -32,7 +32,7 @@ namespace MiniCamColaPanel.Properties
             }
             set
             {
-                this["SerialPort"] = (object)value;
+                this["SerialPort"] = value;
             }
         }
 
@@ -47,7 +47,7 @@ namespace MiniCamColaPanel.Properties
             }
             set
             {
-                this["CascadeAddress"] = (object)value;
+                this["CascadeAddress"] = value;
             }
         }
 
@@ -62,7 +62,7 @@ namespace MiniCamColaPanel.Properties
             }
             set
             {
-                this["detail"] = (object)value;
+                this["detail"] = value;
             }
         }
 
@@ -77,7 +77,7 @@ namespace MiniCamColaPanel.Properties
             }
             set
             {
-                this["addressedCam"] = (object)value;
+                this["addressedCam"] = value;
             }
         }
 
@@ -92,7 +92,7 @@ namespace MiniCamColaPanel.Properties
             }
             set
             {
-                this["Gain"] = (object)value;
+                this["Gain"] = value;
             }
         }
 
@@ -107,7 +107,7 @@ namespace MiniCamColaPanel.Properties
             }
             set
             {
-                this["Saturation"] = (object)value;
+                this["Saturation"] = value;
             }
         }
 
@@ -122,7 +122,7 @@ namespace MiniCamColaPanel.Properties
             }
             set
             {
-                this["Black"] = (object)value;
+                this["Black"] = value;
             }
         }
 
@@ -137,7 +137,7 @@ namespace MiniCamColaPanel.Properties
             }
             set
             {
-                this["AutoExposeChecked"] = (object)value;
+                this["AutoExposeChecked"] = value;
             }
         }
 
@@ -152,7 +152,7 @@ namespace MiniCamColaPanel.Properties
             }
             set
             {
-                this["Exposure"] = (object)value;
+                this["Exposure"] = value;
             }
         }
 
@@ -167,7 +167,7 @@ namespace MiniCamColaPanel.Properties
             }
             set
             {
-                this["MatGR"] = (object)value;
+                this["MatGR"] = value;
             }
         }
 
@@ -182,7 +182,7 @@ namespace MiniCamColaPanel.Properties
             }
             set
             {
-                this["MatBR"] = (object)value;
+                this["MatBR"] = value;
             }
         }
 
@@ -197,7 +197,7 @@ namespace MiniCamColaPanel.Properties
             }
             set
             {
-                this["MatRG"] = (object)value;
+                this["MatRG"] = value;
             }
         }
 
@@ -212,7 +212,7 @@ namespace MiniCamColaPanel.Properties
             }
             set
             {
-                this["MatBG"] = (object)value;
+                this["MatBG"] = value;
             }
         }
 
@@ -227,7 +227,7 @@ namespace MiniCamColaPanel.Properties
             }
             set
             {
-                this["MatRB"] = (object)value;
+                this["MatRB"] = value;
             }
         }
 
@@ -242,7 +242,7 @@ namespace MiniCamColaPanel.Properties
             }
             set
             {
-                this["MatGB"] = (object)value;
+                this["MatGB"] = value;
             }
         }
 
@@ -257,7 +257,7 @@ namespace MiniCamColaPanel.Properties
             }
             set
             {
-                this["GainRed"] = (object)value;
+                this["GainRed"] = value;
             }
         }
 
@@ -272,7 +272,7 @@ namespace MiniCamColaPanel.Properties
             }
             set
             {
-                this["GainGreen"] = (object)value;
+                this["GainGreen"] = value;
             }
         }
 
@@ -287,7 +287,7 @@ namespace MiniCamColaPanel.Properties
             }
             set
             {
-                this["GainBlue"] = (object)value;
+                this["GainBlue"] = value;
             }
         }
 
@@ -302,7 +302,7 @@ namespace MiniCamColaPanel.Properties
             }
             set
             {
-                this["BlackRed"] = (object)value;
+                this["BlackRed"] = value;
             }
         }
 
@@ -317,7 +317,7 @@ namespace MiniCamColaPanel.Properties
             }
             set
             {
-                this["BlackGreen"] = (object)value;
+                this["BlackGreen"] = value;
             }
         }
 
@@ -332,7 +332,7 @@ namespace MiniCamColaPanel.Properties
             }
             set
             {
-                this["BlackBlue"] = (object)value;
+                this["BlackBlue"] = value;
             }
         }
 
@@ -347,7 +347,7 @@ namespace MiniCamColaPanel.Properties
             }
             set
             {
-                this["Bars"] = (object)value;
+                this["Bars"] = value;
             }
         }
 
@@ -362,7 +362,7 @@ namespace MiniCamColaPanel.Properties
             }
             set
             {
-                this["Test"] = (object)value;
+                this["Test"] = value;
             }
         }
 
@@ -377,7 +377,7 @@ namespace MiniCamColaPanel.Properties
             }
             set
             {
-                this["K5600"] = (object)value;
+                this["K5600"] = value;
             }
         }
 
@@ -392,7 +392,7 @@ namespace MiniCamColaPanel.Properties
             }
             set
             {
-                this["AWen"] = (object)value;
+                this["AWen"] = value;
             }
         }
 
@@ -407,7 +407,7 @@ namespace MiniCamColaPanel.Properties
             }
             set
             {
-                this["AWman"] = (object)value;
+                this["AWman"] = value;
             }
         }
 
@@ -422,7 +422,7 @@ namespace MiniCamColaPanel.Properties
             }
             set
             {
-                this["HInvert"] = (object)value;
+                this["HInvert"] = value;
             }
         }
 
@@ -437,7 +437,7 @@ namespace MiniCamColaPanel.Properties
             }
             set
             {
-                this["VInvert"] = (object)value;
+                this["VInvert"] = value;
             }
         }
 
@@ -452,7 +452,7 @@ namespace MiniCamColaPanel.Properties
             }
             set
             {
-                this["SetCameraNo"] = (object)value;
+                this["SetCameraNo"] = value;
             }
         }
 
@@ -467,7 +467,7 @@ namespace MiniCamColaPanel.Properties
             }
             set
             {
-                this["OutPutFormat"] = (object)value;
+                this["OutPutFormat"] = value;
             }
         }
     }
