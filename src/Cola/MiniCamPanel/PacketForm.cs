@@ -125,7 +125,6 @@ namespace MiniCamColaPanel
         }
         public byte[] BuildMiniCam(int cam_no, int fps)
         {
-            byte flag = (byte)this.MiniCamFlags;
             byte[] message =
             {  
                 0xbe, //command
